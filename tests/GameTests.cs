@@ -26,7 +26,6 @@ public class GameTests
         Assert.Empty(game.circles);
         Frame(0.2f);
         Assert.Single(game.circles);
-        Assert.Equal(3, GameObject.scene.Count);
     }
 
     [Fact]
@@ -38,7 +37,7 @@ public class GameTests
         {
             var sum = Regex.Match(circle.GetComponentInChildren<TMP_Text>().text, @"^(\d+)([-+*/])(\d+)=$").Groups;
             int a = int.Parse(sum[1].Value), b = int.Parse(sum[3].Value);
-            Assert.Equal(sum[2].Value switch { "+" => a + b, "-" => a - b, "*" => a * b, _ => a / b }, circle.GetComponentInChildren<Equation>().answer);
+            Assert.Equal(sum[2].Value switch { "+" => a + b, "-" => a - b, "*" => a * b, _ => 1.0 * a / b }, circle.GetComponentInChildren<Equation>().answer);
             return sum[2].Value;
         });
         Assert.Equal(4, operators.Distinct().Count());

@@ -38,6 +38,7 @@ public class Equation : MonoBehaviour
                 answer = Operands[0] * Operands[1];
                 break;
             case '/':
+                Operands[0] -= Operands[0] % Operands[1];
                 answer = Operands[0] / Operands[1];
                 break;
         }
